@@ -11,11 +11,10 @@ public class move_angosht : MonoBehaviour {
   }
 
   void Update () {
-    // Exact Vector3 equality only holds once the tween lands precisely on the target; until then a
-    // new MoveTo is issued every frame.
+    // Exact Vector3 equality only holds once the tween lands precisely on the target.
     if(this.gameObject.transform.position==maghsad.transform.position){
       transform.position = oldPos;
-    }else{
+    }else if(iTween.Count(gameObject)==0){
       iTween.MoveTo(this.gameObject, iTween.Hash("position", maghsad.transform.position,"time",time_s, "easetype",iTween.EaseType.easeInOutSine));
     }
   }

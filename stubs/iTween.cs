@@ -10,10 +10,10 @@ public class iTween {
 		for (int i = 0; i < args.Length; i += 2) h[args[i]] = args[i + 1];
 		return h;
 	}
-	// A MoveTo during a move leaves that move alone.
 	public static void MoveTo(GameObject target, Hashtable args) {
 		if (moving.Add(target)) Time.Run(Move(target, (Vector3)args["position"], (float)args["time"]), target);
 	}
+	public static int Count(GameObject target) => moving.Contains(target) ? 1 : 0;
 	static IEnumerator Move(GameObject target, Vector3 to, float time) {
 		var from = target.transform.position;
 		for (float t = 0; t < time;) {
